@@ -52,12 +52,13 @@ namespace conversor_gdoor
         }
 
         /// <summary>
-        /// Hooked to Enter in both decimal and integer fields, but it does not change the text, so
-        /// the mask stays while editing.
+        /// Hooked to Enter in both decimal and integer fields: takes the thousands dots off, so the
+        /// field holds the bare number ("1234,50") while editing.
         /// </summary>
         private void TirarMascara(Object sender, EventArgs e)
         {
             TextBox box = (TextBox)sender;
+            box.Text = box.Text.Replace(".", "");
         }
 
         /// <summary>
