@@ -1,34 +1,95 @@
+using System;
 using System.Data;
+using System.Windows.Forms;
 using conversor_gdoor.bll;
 using conversor_gdoor.dal;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace conversor_gdoor.Tests
 {
-    public class ProdutosTests
+    /// <summary>The products screen (job 5) and the rules of its numeric fields.</summary>
+    public class ProdutosTests : Banco
     {
-        public ProdutosTests()
+        [Fact]
+        public void PesquisaAbreESalvaUmProduto()
         {
-            ConnectFirebirdSM.Active(true);
-            ConnectFirebirdGDOOR.Active(true);
+            Form1 form = new Form1();
+            Assert.Equal("Abra um produto antes de salvar.", form.SalvarProduto());
+
+            form.PesquisarProdutos("arroz");
+            Assert.Equal(2, ((DataTable)form.dgvProdutos.DataSource).Rows[0]["ID_PRODUTO"]);
+            form.PesquisarProdutos("7891000500500");
+            Assert.Equal(1, ((DataTable)form.dgvProdutos.DataSource).Rows.Count);
+            form.PesquisarProdutos("");
+            Assert.True(((DataTable)form.dgvProdutos.DataSource).Rows.Count >= 2);
+
+            Assert.Null(form.AbrirProduto(2));
+            Assert.Equal("ARROZ BRANCO 5KG", form.txtDescricao.Text);
+            Assert.Equal("25,90", form.txtValor.Text);
+            Assert.Equal("19,00", form.txtCusto.Text);
+            Assert.Equal("11", form.txtIdFornecedorProduto.Text);
+            Assert.Equal("AÇÚCAR & CIA COMÉRCIO", form.lblNomeFornecedorProduto.Text);
+
+            form.txtValor.Text = "1.234,50";
+            form.txtCusto.Text = "800,00";
+            form.txtLucro.Text = "54,31";
+            Assert.Null(form.SalvarProduto());
+
+            DataRow salvo = Form1.Carregar(new ProdutosBll().BuscarProdutoEspecificoSM(ConnectFirebirdSM.fbConnection, 2)).Rows[0];
+            Assert.Equal(1234.50m, salvo["VALOR"]);
+            Assert.Equal(800m, salvo["CUSTO"]);
+            Assert.Equal(54.31m, salvo["LUCRO"]);
+            Assert.Equal(8m, salvo["ESTOQUE"]);
+            Assert.Equal(24m, salvo["PRECO_MINIMO"]);
+        }
+
+        private class Campo : TextBox
+        {
+            public void Entrar() { OnEnter(EventArgs.Empty); }
+            public void Sair() { OnLeave(EventArgs.Empty); }
+
+            public bool Recusa(char tecla)
+            {
+                KeyPressEventArgs e = new KeyPressEventArgs(tecla);
+                OnKeyPress(e);
+                return e.Handled;
+            }
         }
 
         [Fact]
-        public void CarregaOsItensDaNotaDeCompra()
+        public void CampoDecimalTiraAMascaraAoEntrarEAPoeAoSair()
         {
-            DataTable itens = new DataTable();
-            itens.Load(new ProdutosBll().ConsultarProdutosGdoor(ConnectFirebirdGDOOR.fbConnection, "000123"));
+            Campo campo = new Campo();
+            new Global().AplicarEventosNumericosDecimais(campo);
 
-            Assert.Equal(3, itens.Rows.Count);
-            DataRow acucar = itens.Select("BARRAS = '7891000100103'")[0];
-            Assert.Equal("AÇÚCAR CRISTAL 1KG", acucar["DESCRICAO"]);
-            Assert.Equal(10m, acucar["QTD"]);
-            Assert.Equal(3.50m, acucar["PRECO_CUSTO"]);
-            Assert.Equal(4.99m, acucar["PRECO_VENDA"]);
-            Assert.Equal(4.50m, acucar["PRECO_ATACADO"]);
-            Assert.Equal(1, acucar["FORNECEDOR"]);
+            campo.Text = "1.234,50";
+            campo.Entrar();
+            Assert.Equal("1234,50", campo.Text);
+
+            campo.Text = "1234,5";
+            campo.Sair();
+            Assert.Equal("1.234,50", campo.Text);
+        }
+
+        [Fact]
+        public void CamposNumericosRecusamOutrasTeclas()
+        {
+            Campo decimais = new Campo();
+            new Global().AplicarEventosNumericosDecimais(decimais);
+            decimais.Text = "12";
+            Assert.False(decimais.Recusa('5'));
+            Assert.False(decimais.Recusa('\b'));
+            Assert.False(decimais.Recusa(','));
+            Assert.True(decimais.Recusa('.'));
+            Assert.True(decimais.Recusa('-'));
+            Assert.True(decimais.Recusa('a'));
+            decimais.Text = "12,3";
+            Assert.True(decimais.Recusa(','));
+
+            Campo inteiros = new Campo();
+            new Global().AplicarEventosNumericosNumeros(inteiros);
+            Assert.False(inteiros.Recusa('5'));
+            Assert.True(inteiros.Recusa(','));
         }
     }
 }
