@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using conversor_gdoor.bll;
 using conversor_gdoor.dal;
+using FirebirdSql.Data.FirebirdClient;
 using Xunit;
 
 namespace conversor_gdoor.Tests
@@ -101,6 +102,30 @@ namespace conversor_gdoor.Tests
             Assert.Equal("A nota 000123 já foi importada para este fornecedor.", form.ImportarNota());
             Assert.Equal(14m, Consultar(ConnectFirebirdSM.fbConnection,
                 "SELECT ESTOQUE FROM PRODUTOS WHERE ID_PRODUTO = 1").Rows[0]["ESTOQUE"]);
+
+            // Into an empty PRODUTOS table the first product gets id 1; the rows are put back after.
+            DataTable guardados = Consultar(ConnectFirebirdSM.fbConnection, "SELECT * FROM PRODUTOS");
+            new FbCommand("DELETE FROM PRODUTOS", ConnectFirebirdSM.fbConnection).ExecuteNonQuery();
+            try
+            {
+                new ProdutosBll().AddProdutosSM(ConnectFirebirdGDOOR.fbConnection, "7891000200200", "10", "6", "12,9",
+                    "CAFÉ TORRADO 500G", "000123", "8", "11,5", "UN");
+                Assert.Equal(1, Consultar(ConnectFirebirdSM.fbConnection, "SELECT ID_PRODUTO FROM PRODUTOS").Rows.Cast<DataRow>().Single()["ID_PRODUTO"]);
+            }
+            finally
+            {
+                new FbCommand("DELETE FROM PRODUTOS", ConnectFirebirdSM.fbConnection).ExecuteNonQuery();
+                foreach (DataRow linha in guardados.Rows)
+                {
+                    FbCommand inserir = new FbCommand("INSERT INTO PRODUTOS VALUES (" + string.Join(", ",
+                        guardados.Columns.Cast<DataColumn>().Select(coluna => "@" + coluna.ColumnName)) + ")", ConnectFirebirdSM.fbConnection);
+                    foreach (DataColumn coluna in guardados.Columns)
+                    {
+                        inserir.Parameters.AddWithValue("@" + coluna.ColumnName, linha[coluna]);
+                    }
+                    inserir.ExecuteNonQuery();
+                }
+            }
         }
 
         [Fact]

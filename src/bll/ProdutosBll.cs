@@ -198,21 +198,22 @@ namespace conversor_gdoor.bll
 
         /// <summary>
         /// True when the invoice for this supplier already exists in SM, judged by the first Read
-        /// on the returned reader. The reader is not disposed here and exceptions are not caught.
+        /// on the returned reader, which is disposed here. Exceptions are not caught.
         /// </summary>
         public bool BuscarNotaGdoorSM(FbConnection connSM, string strNotaVenda, string fornecedor)
         {
             FbDataReader notaProdutos = null;
 
-            notaProdutos = dalProdutos.BuscarNotaGdoorSM(connSM, strNotaVenda, fornecedor);
-
-            if (notaProdutos.Read())
+            using (notaProdutos = dalProdutos.BuscarNotaGdoorSM(connSM, strNotaVenda, fornecedor))
             {
-                return true;
-            }
-            else
-            {
-                return false;
+                if (notaProdutos.Read())
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
             }
         }
 

@@ -386,7 +386,7 @@ namespace conversor_gdoor.dal
             // The new id is MAX(ID_PRODUTO) + 1, read on a separate query before the insert, so
             // two inserts at the same time can get the same id.
             dtSelecMax.Load(SelecionarMaxProdutos(connSM));
-            // An empty PRODUTOS table gives a null MAX, and parsing the empty string then throws.
+            // An empty PRODUTOS table gives 0, so the first product gets id 1.
             intMaxIdProdutos = int.Parse(dtSelecMax.Rows[0]["MAX_ID_PROD"].ToString()) + 1;
 
             //Aqui ele carrega o objeto de busca do produto para pegar a 
@@ -397,15 +397,15 @@ namespace conversor_gdoor.dal
             
             if (dataTable.Rows.Count == 0)
             {
-                // "1" marks that the invoice has no line, and today's date is used instead.
+                // "1" marks that the invoice has no line or no date, and today's date is used
+                // instead.
                 data = "1";
             }
             else
             {
                 // The first 10 characters are taken as dd/MM/yyyy, for example "25/03/2021
-                // 00:00:00" becomes "25/03/2021"; a null date leaves data null and the Substring
-                // below throws.
-                data = (string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()) ? null : dataTable.Rows[0]["DATA_EMISSAO"].ToString().Substring(0, 10));
+                // 00:00:00" becomes "25/03/2021"; a null date is marked "1" as well.
+                data = (string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()) ? "1" : dataTable.Rows[0]["DATA_EMISSAO"].ToString().Substring(0, 10));
             }           
             string dia, mes, ano, descricao;
 
@@ -463,9 +463,10 @@ namespace conversor_gdoor.dal
             strVariaveis[19] = "'0'";
             strVariaveis[20] = strNotaVenda.ToString();
 
-            // An empty quantity is stored as 1; empty cost, price or wholesale text is passed as
-            // it is.
+            // An empty quantity is stored as 1 in ESTOQUE and PESO; empty cost, price or wholesale
+            // text is passed as it is.
             if (strVariaveis[3].ToString() == "") strVariaveis[3] = "1";
+            if (strVariaveis[9].ToString() == "") strVariaveis[9] = "1";
 
 
             str = "INSERT INTO PRODUTOS ( ";
@@ -527,8 +528,8 @@ namespace conversor_gdoor.dal
             {
 
                 // Used only to pick the next product id; see the note on concurrent inserts in
-                // InserirProdutosSM.
-                strMontarSQL = "SELECT max(ID_PRODUTO) as MAX_ID_PROD FROM PRODUTOS";
+                // InserirProdutosSM. An empty table gives 0 instead of a null MAX.
+                strMontarSQL = "SELECT coalesce(max(ID_PRODUTO), 0) as MAX_ID_PROD FROM PRODUTOS";
                 
                 fbCommand.Connection = connSM;
 
@@ -586,10 +587,10 @@ namespace conversor_gdoor.dal
                     dataTable.Load(objSM);
                     string dia, mes, ano;
 
-                    if (dataTable.Rows.Count > 0)
+                    if (dataTable.Rows.Count > 0 && !string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()))
                     {
                         // As in InserirProdutosSM, this expects dd/MM/yyyy in the first 10
-                        // characters, and a null date throws on the Substring below.
+                        // characters; a null date takes today's, as no line does.
                         string data = (string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()) ? null : dataTable.Rows[0]["DATA_EMISSAO"].ToString().Substring(0, 10));
 
                         dia = data.Substring(0, 2);
@@ -800,18 +801,17 @@ namespace conversor_gdoor.dal
             string dataEmissao, dataAdicionado, dia, mes, ano;
 
             // The date added is always today, and the invoice date falls back to it when the
-            // reader has no rows.
+            // reader has no rows or a null issue date.
             dia = DateTime.Now.Day.ToString();
             mes = DateTime.Now.Month.ToString();
             ano = DateTime.Now.Year.ToString();
 
             dataAdicionado = "'" + ano + "/" + mes + "/" + dia + "'";
 
-            if (dataTable.Rows.Count > 0)
+            if (dataTable.Rows.Count > 0 && !string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()))
             {             
 
-                // Expects dd/MM/yyyy in the first 10 characters; a null issue date throws on the
-                // Substring below.
+                // Expects dd/MM/yyyy in the first 10 characters.
                 string data = (string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()) ? null : dataTable.Rows[0]["DATA_EMISSAO"].ToString().Substring(0, 10));
                
                 dia = data.Substring(0, 2);
