@@ -115,10 +115,11 @@ namespace conversor_gdoor.Tests
             finally
             {
                 new FbCommand("DELETE FROM PRODUTOS", ConnectFirebirdSM.fbConnection).ExecuteNonQuery();
+                string sqlInserir = "INSERT INTO PRODUTOS VALUES (" + string.Join(", ",
+                    guardados.Columns.Cast<DataColumn>().Select(coluna => "@" + coluna.ColumnName)) + ")";
                 foreach (DataRow linha in guardados.Rows)
                 {
-                    FbCommand inserir = new FbCommand("INSERT INTO PRODUTOS VALUES (" + string.Join(", ",
-                        guardados.Columns.Cast<DataColumn>().Select(coluna => "@" + coluna.ColumnName)) + ")", ConnectFirebirdSM.fbConnection);
+                    FbCommand inserir = new FbCommand(sqlInserir, ConnectFirebirdSM.fbConnection);
                     foreach (DataColumn coluna in guardados.Columns)
                     {
                         inserir.Parameters.AddWithValue("@" + coluna.ColumnName, linha[coluna]);

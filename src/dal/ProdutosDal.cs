@@ -591,7 +591,7 @@ namespace conversor_gdoor.dal
                     {
                         // As in InserirProdutosSM, this expects dd/MM/yyyy in the first 10
                         // characters; a null date takes today's, as no line does.
-                        string data = (string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()) ? null : dataTable.Rows[0]["DATA_EMISSAO"].ToString().Substring(0, 10));
+                        string data = dataTable.Rows[0]["DATA_EMISSAO"].ToString().Substring(0, 10);
 
                         dia = data.Substring(0, 2);
                         mes = data.Substring(3, 2);
@@ -812,7 +812,7 @@ namespace conversor_gdoor.dal
             {             
 
                 // Expects dd/MM/yyyy in the first 10 characters.
-                string data = (string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()) ? null : dataTable.Rows[0]["DATA_EMISSAO"].ToString().Substring(0, 10));
+                string data = dataTable.Rows[0]["DATA_EMISSAO"].ToString().Substring(0, 10);
                
                 dia = data.Substring(0, 2);
                 mes = data.Substring(3, 2);
