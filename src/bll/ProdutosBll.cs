@@ -51,13 +51,13 @@ namespace conversor_gdoor.bll
             }
         }
 
-        public void EditarProdutosGdoor(FbConnection connGdoor, string idProdGdoog, int idProdSM)
+        public void EditarProdutosGdoor(FbConnection connGdoor, string idProdGdoor, int idProdSM)
         {
             try
             {
                 // The DAL receives a null reader here, so the edit depends only on the two ids.
                 FbDataReader produtos = null;
-                dalProdutos.EditarProdutosGdoor(connGdoor, produtos, idProdGdoog, idProdSM);
+                dalProdutos.EditarProdutosGdoor(connGdoor, produtos, idProdGdoor, idProdSM);
             }
             catch
             {

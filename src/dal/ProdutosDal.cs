@@ -170,10 +170,10 @@ namespace conversor_gdoor.dal
         /// </summary>
         /// <param name="connGdoor">Conexão com o GDoor</param>
         /// <param name="objGdoor">FbReader do produto</param>
-        /// <param name="idProdGdoog">Código do Produto</param>
+        /// <param name="idProdGdoor">Código do Produto</param>
         /// <param name="idProdSM">Id do produto do SOLSATEC</param>
         public void EditarProdutosGdoor(FbConnection connGdoor, FbDataReader objGdoor,
-            string idProdGdoog, int idProdSM)
+            string idProdGdoor, int idProdSM)
         {
             try
             {
@@ -189,7 +189,7 @@ namespace conversor_gdoor.dal
                 fbCommand.Connection = connGdoor;
 
                 fbCommand.CommandText = strSQL;
-                fbCommand.Parameters.AddWithValue("@codigo", idProdGdoog.ToString());
+                fbCommand.Parameters.AddWithValue("@codigo", idProdGdoor.ToString());
 
                 fbCommand.ExecuteNonQuery();
             }
@@ -328,7 +328,7 @@ namespace conversor_gdoor.dal
         /// Adiciona produtos dentro do sistema de gestão comercial SOLSATEC
         /// </summary>
         /// <param name="connSM"></param>
-        /// <param name="objSM"></param>
+        /// <param name="objGdoor"></param>
         /// <param name="idFornecedor"></param>
         /// <param name="estoque"></param>
         /// <param name="valor"></param>
@@ -339,14 +339,14 @@ namespace conversor_gdoor.dal
         /// <param name="descricaoSM"></param>
         /// <param name="unidade"></param>
         /// <returns></returns>
-        public string AddProdutosSM(FbConnection connSM, FbDataReader objSM, string idFornecedor,
+        public string AddProdutosSM(FbConnection connSM, FbDataReader objGdoor, string idFornecedor,
             string estoque, string valor, string strNotaVenda, string strCusto,
             string strAtacado, string codBarrasSM, string descricaoSM, string unidade)
         {
             try
             {
                 // Wraps the insert only to prefix the error text with this method name.
-                return InserirProdutosSM(connSM, objSM, idFornecedor, estoque, valor, strNotaVenda,
+                return InserirProdutosSM(connSM, objGdoor, idFornecedor, estoque, valor, strNotaVenda,
                     strCusto, strAtacado, codBarrasSM, descricaoSM, unidade);
             }
             catch(Exception ex)
@@ -360,7 +360,7 @@ namespace conversor_gdoor.dal
         /// Insere o produto na tabela PRODUTOS do SOLSATEC.
         /// </summary>
         /// <param name="connSM">Conexão Banco SOLSATEC</param>
-        /// <param name="objSM">Produto Necessário</param>
+        /// <param name="objGdoor">Produto Necessário</param>
         /// <param name="idFornecedor">Id do Fornecedor</param>
         /// <param name="estoque">Quantidade em Estoque</param>
         /// <param name="valor">Preço de Venda</param>
@@ -369,7 +369,7 @@ namespace conversor_gdoor.dal
         /// <param name="strAtacado">Preço de Atacado</param>
         /// <returns>idProduto-SOLSATEC</returns>
         private string 
-            InserirProdutosSM(FbConnection connSM, FbDataReader objSM, string idFornecedor,
+            InserirProdutosSM(FbConnection connSM, FbDataReader objGdoor, string idFornecedor,
             string estoque, string valor, string strNotaVenda, string strCusto,
             string strAtacado, string codBarrasSM, string descricaoSM, string unidade)
         {
@@ -391,7 +391,7 @@ namespace conversor_gdoor.dal
 
             //Aqui ele carrega o objeto de busca do produto para pegar a 
             //data de emissão da nota da tela ItenCompra
-            dataTable.Load(objSM);
+            dataTable.Load(objGdoor);
 
             string data;
             
@@ -549,7 +549,7 @@ namespace conversor_gdoor.dal
         /// de nota de venda repetida duas vezes ou mais vezes.
         /// </summary>
         /// <param name="connSM"></param>
-        /// <param name="objSM"></param>
+        /// <param name="objGdoor"></param>
         /// <param name="acao"></param>
         /// <param name="codBarrasSM"></param>
         /// <param name="estoque"></param>
@@ -561,7 +561,7 @@ namespace conversor_gdoor.dal
         /// <param name="descricaoSM"></param>
         /// <param name="idProdSM"></param>
         /// <param name="strNotaVenda"></param>
-        public void EditarProdutosSM(FbConnection connSM, FbDataReader objSM, string acao,
+        public void EditarProdutosSM(FbConnection connSM, FbDataReader objGdoor, string acao,
             string codBarrasSM, string estoque, string valor, 
             string custo, string lucro, string precoMinimo, string idFornecedor,
             string descricaoSM, int idProdSM, string strNotaVenda)
@@ -584,7 +584,7 @@ namespace conversor_gdoor.dal
                 // fails.
                 if (acao == "editar-data")
                 {
-                    dataTable.Load(objSM);
+                    dataTable.Load(objGdoor);
                     string dia, mes, ano;
 
                     if (dataTable.Rows.Count > 0 && !string.IsNullOrEmpty(dataTable.Rows[0]["DATA_EMISSAO"].ToString()))
