@@ -56,8 +56,7 @@ namespace conversor_gdoor.bll
             try
             {
                 // The DAL receives a null reader here, so the edit depends only on the two ids.
-                FbDataReader produtos = null;
-                dalProdutos.EditarProdutosGdoor(connGdoor, produtos, idProdGdoor, idProdSM);
+                dalProdutos.EditarProdutosGdoor(connGdoor, null, idProdGdoor, idProdSM);
             }
             catch
             {
@@ -154,12 +153,11 @@ namespace conversor_gdoor.bll
 
         public void EditarValoresProdutosSM(FbConnection connGdoor, int idProdSM, string codBarrasSM, string estoque, string valor, string custo, string lucro, string precoMinimo, string idFornecedor, string strNotaVenda)
         {
-            FbDataReader produtos = null;
             try
             {
                 // The "editar-valores" mode receives a null reader and an empty description, so
                 // the update relies on idProdSM and the passed values.
-                dalProdutos.EditarProdutosSM(ConnectFirebirdSM.fbConnection, produtos, "editar-valores", codBarrasSM, estoque, valor, custo, lucro, precoMinimo, idFornecedor, "", idProdSM, strNotaVenda);
+                dalProdutos.EditarProdutosSM(ConnectFirebirdSM.fbConnection, null, "editar-valores", codBarrasSM, estoque, valor, custo, lucro, precoMinimo, idFornecedor, "", idProdSM, strNotaVenda);
             }
             catch
             {

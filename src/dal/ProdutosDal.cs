@@ -90,7 +90,6 @@ namespace conversor_gdoor.dal
             (FbConnection connGdoor, string codBarrasSM, string descricao, string strNotaVenda)
         {
             FbCommand fbCommand = new FbCommand();
-            System.Data.DataTable dataTable = new System.Data.DataTable();
             FbDataReader fbDataReader = null;
 
             string strMontarSQL = string.Empty;
@@ -189,7 +188,7 @@ namespace conversor_gdoor.dal
                 fbCommand.Connection = connGdoor;
 
                 fbCommand.CommandText = strSQL;
-                fbCommand.Parameters.AddWithValue("@codigo", idProdGdoor.ToString());
+                fbCommand.Parameters.AddWithValue("@codigo", idProdGdoor);
 
                 fbCommand.ExecuteNonQuery();
             }
@@ -291,7 +290,6 @@ namespace conversor_gdoor.dal
         {
             FbCommand fbCommand = new FbCommand();
 
-            System.Data.DataTable dataTable = new System.Data.DataTable();
 
             string strMontarSQL = string.Empty;
             
@@ -429,7 +427,7 @@ namespace conversor_gdoor.dal
                 data = "'" + ano + "/" + mes + "/" + dia + "'";
             }
             
-            descricao = descricaoSM.ToString();
+            descricao = descricaoSM;
             // The description is cut to 49 characters, for example 60 characters become the first
             // 49.
             if(descricao.Length > 49)
@@ -439,19 +437,19 @@ namespace conversor_gdoor.dal
 
             strVariaveis[0] = descricao;
 
-            strVariaveis[1] = codBarrasSM.ToString();
+            strVariaveis[1] = codBarrasSM;
             strVariaveis[2] = data;
             // Converts Brazilian number text to a dot decimal: dots are thousand separators and
             // are dropped, and the comma becomes the point, so "1.234,50" becomes "1234.50".
-            strVariaveis[3] = estoque.ToString().Replace(".","").Replace(",",".");
-            strVariaveis[4] = strCusto.ToString().Replace(".", "").Replace(",", ".");
-            strVariaveis[5] = valor.ToString().Replace(".", "").Replace(",", ".");
+            strVariaveis[3] = estoque.Replace(".","").Replace(",",".");
+            strVariaveis[4] = strCusto.Replace(".", "").Replace(",", ".");
+            strVariaveis[5] = valor.Replace(".", "").Replace(",", ".");
             strVariaveis[6] = "'0'";
-            strVariaveis[7] = strAtacado.ToString().Replace(".", "").Replace(",", ".");
+            strVariaveis[7] = strAtacado.Replace(".", "").Replace(",", ".");
             // A blank unit becomes "UN".
-            strVariaveis[8] = (unidade.ToString().Trim() == "") ? "UN" : unidade.ToString().Trim();
+            strVariaveis[8] = (unidade.Trim() == "") ? "UN" : unidade.Trim();
             // PESO receives the same quantity as ESTOQUE.
-            strVariaveis[9] = estoque.ToString().Replace(".", "").Replace(",", ".");
+            strVariaveis[9] = estoque.Replace(".", "").Replace(",", ".");
             strVariaveis[10] = intMaxIdProdutos.ToString();
             strVariaveis[12] = idFornecedor;
             strVariaveis[13] = "null";
@@ -461,12 +459,12 @@ namespace conversor_gdoor.dal
             strVariaveis[17] = "'1'";
             strVariaveis[18] = "'0'";
             strVariaveis[19] = "'0'";
-            strVariaveis[20] = strNotaVenda.ToString();
+            strVariaveis[20] = strNotaVenda;
 
             // An empty quantity is stored as 1 in ESTOQUE and PESO; empty cost, price or wholesale
             // text is passed as it is.
-            if (strVariaveis[3].ToString() == "") strVariaveis[3] = "1";
-            if (strVariaveis[9].ToString() == "") strVariaveis[9] = "1";
+            if (strVariaveis[3] == "") strVariaveis[3] = "1";
+            if (strVariaveis[9] == "") strVariaveis[9] = "1";
 
 
             str = "INSERT INTO PRODUTOS ( ";
@@ -482,7 +480,7 @@ namespace conversor_gdoor.dal
             str += intMaxIdProdutos + ", @descricao, "
                 + "@estoque, @unidade, "
                 + "@fornecedor, ";
-            str += "@valor, " + strVariaveis[2].ToString() + ", "
+            str += "@valor, " + strVariaveis[2] + ", "
                 + strVariaveis[13] + ", @custo, "
                 + "@codBarras, " + strVariaveis[6] + ", " + strVariaveis[14] + ", " + strVariaveis[15] + ", ";
             str += strVariaveis[16] + ", " + strVariaveis[17] + ", "
@@ -521,7 +519,6 @@ namespace conversor_gdoor.dal
         private FbDataReader SelecionarMaxProdutos(FbConnection connSM)
         {
             FbCommand fbCommand = new FbCommand();
-            System.Data.DataTable dataTable = new System.Data.DataTable();
             string strMontarSQL = string.Empty;
 
             try
@@ -610,13 +607,13 @@ namespace conversor_gdoor.dal
                         strVariaveis[0] = "'" + ano + "/" + mes + "/" + dia + "'";
                     }
 
-                    strVariaveis[1] = estoque.ToString().Replace(".", "").Replace(",", ".");
-                    strVariaveis[2] = valor.ToString().Replace(".", "").Replace(",", ".");
-                    strVariaveis[3] = custo.ToString().Replace(".", "").Replace(",", ".");
+                    strVariaveis[1] = estoque.Replace(".", "").Replace(",", ".");
+                    strVariaveis[2] = valor.Replace(".", "").Replace(",", ".");
+                    strVariaveis[3] = custo.Replace(".", "").Replace(",", ".");
                     strVariaveis[4] = idFornecedor;
                     strVariaveis[5] = strNotaVenda;
-                    strVariaveis[6] = estoque.ToString().Replace(".", "").Replace(",", ".");
-                    strVariaveis[7] = precoMinimo.ToString().Replace(".", "").Replace(",", ".");
+                    strVariaveis[6] = estoque.Replace(".", "").Replace(",", ".");
+                    strVariaveis[7] = precoMinimo.Replace(".", "").Replace(",", ".");
 
                     str = "";
 
@@ -627,7 +624,7 @@ namespace conversor_gdoor.dal
                         fbCommand.Parameters.AddWithValue("@referencia", strVariaveis[5]);
                     }
 
-                    strMontarSQL = "UPDATE PRODUTOS SET DATA_COMPRA = " + strVariaveis[0].ToString()
+                    strMontarSQL = "UPDATE PRODUTOS SET DATA_COMPRA = " + strVariaveis[0]
                         + ", ESTOQUE = ESTOQUE + @estoque"
                         + ", VALOR = @valor";
                     strMontarSQL += ", CUSTO = @custo"
@@ -658,14 +655,14 @@ namespace conversor_gdoor.dal
                     }
                 }else if(acao == "editar-valores")
                 {
-                    strVariaveis[0] = estoque.ToString().Replace(".", "").Replace(",", ".");
-                    strVariaveis[1] = valor.ToString().Replace(".", "").Replace(",", ".");
-                    strVariaveis[2] = custo.ToString().Replace(".", "").Replace(",", ".");
-                    strVariaveis[3] = lucro.ToString().Replace(".", "").Replace(",", ".");
-                    strVariaveis[4] = precoMinimo.ToString().Replace(".", "").Replace(",", ".");
+                    strVariaveis[0] = estoque.Replace(".", "").Replace(",", ".");
+                    strVariaveis[1] = valor.Replace(".", "").Replace(",", ".");
+                    strVariaveis[2] = custo.Replace(".", "").Replace(",", ".");
+                    strVariaveis[3] = lucro.Replace(".", "").Replace(",", ".");
+                    strVariaveis[4] = precoMinimo.Replace(".", "").Replace(",", ".");
                     strVariaveis[5] = idFornecedor;
                     strVariaveis[6] = strNotaVenda;
-                    strVariaveis[7] = estoque.ToString().Replace(".", "").Replace(",", ".");
+                    strVariaveis[7] = estoque.Replace(".", "").Replace(",", ".");
 
                     str = "";
 
@@ -719,7 +716,6 @@ namespace conversor_gdoor.dal
         public FbDataReader BuscarProdutoEspecificoSM(FbConnection connSM, int idProduto)
         {
             FbCommand fbCommand = new FbCommand();
-            System.Data.DataTable dataTable = new System.Data.DataTable();
             string strMontarSQL = string.Empty;
 
             try
@@ -789,7 +785,6 @@ namespace conversor_gdoor.dal
         {
             FbCommand fbCommand = new FbCommand();
             System.Data.DataTable dataTable = new System.Data.DataTable();
-            System.Data.DataTable dtSelecMax = new System.Data.DataTable();
             string[] strVariaveis = new string[20];
 
             string strMontarSQL = string.Empty;
@@ -839,7 +834,7 @@ namespace conversor_gdoor.dal
             strMontarSQL += "    NOTA, DATA_NOTA, DATA_ADICIONADO, ID_FORNECEDOR ";
             strMontarSQL += ") ";
             strMontarSQL += "VALUES ( ";
-            strMontarSQL += "@nota, " + strVariaveis[1].ToString() + ", "
+            strMontarSQL += "@nota, " + strVariaveis[1] + ", "
                 + strVariaveis[2] + ",  @fornecedor ";
             strMontarSQL += ")";
 
@@ -864,7 +859,6 @@ namespace conversor_gdoor.dal
             string strNotaVenda, string strFornecedor)
         {
             FbCommand fbCommand = new FbCommand();
-            System.Data.DataTable dataTable = new System.Data.DataTable();
             string strMontarSQL = string.Empty;
 
             try
