@@ -89,8 +89,6 @@ namespace conversor_gdoor
         /// </summary>
         private void ApenasValorNumerico(object sender, KeyPressEventArgs e)
         {
-            TextBox box = (TextBox)sender;
-
             //Se NÃO for número e NÃO for BackSpace - Tecla do backspace
             if (!Char.IsDigit(e.KeyChar) &&
                              e.KeyChar != Convert.ToChar(Keys.Back))

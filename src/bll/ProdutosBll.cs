@@ -200,9 +200,7 @@ namespace conversor_gdoor.bll
         /// </summary>
         public bool BuscarNotaGdoorSM(FbConnection connSM, string strNotaVenda, string fornecedor)
         {
-            FbDataReader notaProdutos = null;
-
-            using (notaProdutos = dalProdutos.BuscarNotaGdoorSM(connSM, strNotaVenda, fornecedor))
+            using (FbDataReader notaProdutos = dalProdutos.BuscarNotaGdoorSM(connSM, strNotaVenda, fornecedor))
             {
                 if (notaProdutos.Read())
                 {
