@@ -9,7 +9,7 @@ namespace conversor_gdoor.Tests
 {
     /// <summary>
     /// Opens the program's two connections (tests/App.config points them at the test copies of
-    /// the databases) and reads rows back to check what a job wrote.
+    /// the databases) and reads rows back to check what the program wrote.
     /// </summary>
     public abstract class Banco
     {

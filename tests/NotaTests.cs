@@ -8,7 +8,7 @@ using Xunit;
 
 namespace conversor_gdoor.Tests
 {
-    /// <summary>The invoice screen: jobs 1 to 4 and 6.</summary>
+    /// <summary>The invoice screen: connect, load an invoice, find its supplier, import it and link codes.</summary>
     public class NotaTests : Banco
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace conversor_gdoor.Tests
 {
-    /// <summary>The products screen (job 5) and the rules of its numeric fields.</summary>
+    /// <summary>The products screen and the rules of its numeric fields.</summary>
     public class ProdutosTests : Banco
     {
         [Fact]
