@@ -290,7 +290,6 @@ namespace conversor_gdoor.dal
         {
             FbCommand fbCommand = new FbCommand();
 
-
             string strMontarSQL = string.Empty;
             
             try
